@@ -18,7 +18,7 @@ public class MandooChanger : MonoBehaviour
     void Start()
     {
         // Needs an active object named MandooManagerObject when Start runs, or this throws.
-        mandooManager_ = GameObject.Find("MandooManagerObject").gameObject.GetComponent<MandooManager>(); //mandooArray 즉, 만두 배열을 가져옴
+        mandooManager_ = GameObject.Find("MandooManagerObject").GetComponent<MandooManager>(); //mandooArray 즉, 만두 배열을 가져옴
         thisSprite = GetComponent<SpriteRenderer>();
         thisAnim = GetComponent<Animator>();
     }
@@ -35,8 +35,8 @@ public class MandooChanger : MonoBehaviour
             // Characters 5 and 6 of the item name pick the array slot: "03" there selects
             // mandooArray[3]. Shorter names or non-digits throw.
             index = int.Parse(col.name.Substring(5, 2));
-            changeSprite = mandooManager_.mandooArray[index].gameObject.GetComponent<SpriteRenderer>();
-            changeAnim = mandooManager_.mandooArray[index].gameObject.GetComponent<Animator>();
+            changeSprite = mandooManager_.mandooArray[index].GetComponent<SpriteRenderer>();
+            changeAnim = mandooManager_.mandooArray[index].GetComponent<Animator>();
 
             // Copies the sprite and animator controller from the template, so the array entries
             // themselves stay unchanged.

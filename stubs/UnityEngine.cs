@@ -18,7 +18,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
         public Transform transform = new Transform();
-        public GameObject gameObject => this;
 
         public GameObject(string name) { this.name = name; all.Add(this); }
         public static GameObject Find(string name) => all.Find(g => g.name == name);
